@@ -14,7 +14,7 @@ namespace winFromDoem
         /// <summary>
         /// This is the executable's folder, so SelOption.xml is saved beside the program.
         /// </summary>
-        private string appPath = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+        private string appPath = AppDomain.CurrentDomain.BaseDirectory;
 
         public FrmAddOPtion()
         {
