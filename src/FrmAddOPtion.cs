@@ -207,6 +207,11 @@ namespace winFromDoem
             this.ShowData();
         }
 
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            this.Save();
+        }
+
         private void btnAddContent_Click(object sender, EventArgs e)
         {
             string text = this.txtContent.Text;

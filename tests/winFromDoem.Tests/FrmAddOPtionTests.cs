@@ -103,6 +103,16 @@ namespace winFromDoem.Tests
         }
 
         [Fact]
+        public void SaveWritesTheShownListBack()
+        {
+            this.Open(Data);
+            File.WriteAllText(DataFile, Data.Replace("佳博", "其他"));
+            this.Find<Button>("btnSave").PerformClick();
+            SelOption saved = Xml.LoadCoinfig<SelOption>("SelOption.xml");
+            Assert.Equal(new[] { "爱普生", "佳博" }, saved.Printer_serialPort.Select(dev => dev.Brand));
+        }
+
+        [Fact]
         public void EscapeClosesTheWindow()
         {
             this.Open(Data);
