@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using MILELOR.Cloud.POS.Model;
 using MILELOR.Utility;
-using winFromDoem;
 using Xunit;
 
 namespace winFromDoem.Tests
