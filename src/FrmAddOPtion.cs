@@ -10,7 +10,7 @@ namespace winFromDoem
 {
     public partial class FrmAddOPtion : Form
     {
-        private List<SelDeviceList> listSelDev = (List<SelDeviceList>)null;
+        private List<SelDeviceList> listSelDev = new List<SelDeviceList>();
         /// <summary>
         /// This is the executable's folder, so SelOption.xml is saved beside the program.
         /// </summary>

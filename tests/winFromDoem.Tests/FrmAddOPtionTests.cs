@@ -129,6 +129,10 @@ namespace winFromDoem.Tests
             Assert.Null(Xml.LoadCoinfig<SelOption>("SelOption.xml"));
             Assert.Empty(this.Find<ListBox>("listBrand").Items);
             Assert.Equal(8, this.Find<ComboBox>("cmbType").Items.Count);
+            this.Find<TextBox>("txtBrand").Text = "得力";
+            this.Find<Button>("btnAddBrand").PerformClick();
+            this.Find<Button>("btnAddContent").PerformClick();
+            Assert.False(File.Exists(DataFile));
         }
     }
 }
