@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Windows.Forms;
 using MILELOR.Cloud.POS.Model;
 using MILELOR.Utility;
