@@ -6,7 +6,7 @@ namespace winFromDoem
 {
     partial class FrmAddOPtion : Form
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private Button btnAddContent;
         private ComboBox cmbType;
         private Label label1;
@@ -96,15 +96,15 @@ namespace winFromDoem
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(502, 555);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnSave);
-            this.Controls.Add((System.Windows.Forms.Control)this.txtBrand);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnAddBrand);
-            this.Controls.Add((System.Windows.Forms.Control)this.listContent);
-            this.Controls.Add((System.Windows.Forms.Control)this.listBrand);
-            this.Controls.Add((System.Windows.Forms.Control)this.txtContent);
-            this.Controls.Add((System.Windows.Forms.Control)this.label1);
-            this.Controls.Add((System.Windows.Forms.Control)this.cmbType);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnAddContent);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.txtBrand);
+            this.Controls.Add(this.btnAddBrand);
+            this.Controls.Add(this.listContent);
+            this.Controls.Add(this.listBrand);
+            this.Controls.Add(this.txtContent);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cmbType);
+            this.Controls.Add(this.btnAddContent);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.KeyPreview = true;
             this.Name = "FrmAddOPtion";

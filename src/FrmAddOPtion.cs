@@ -63,7 +63,7 @@ namespace winFromDoem
             };
             // Setting the DataSource raises SelectedIndexChanged, which runs ShowData and fills
             // the brand list for the first category.
-            this.cmbType.DataSource = (object)bindingSource;
+            this.cmbType.DataSource = bindingSource;
             this.cmbType.DisplayMember = "key";
             this.cmbType.ValueMember = "value";
         }
@@ -111,7 +111,7 @@ namespace winFromDoem
             this.listBrand.Items.Clear();
             this.listContent.Items.Clear();
             foreach (SelDeviceList _selDev in _listSelDev)
-                this.listBrand.Items.Add((object)_selDev.Brand);
+                this.listBrand.Items.Add(_selDev.Brand);
             // This keeps the shown list as the one that the add handlers change and Save writes.
             this.listSelDev = _listSelDev;
         }
@@ -124,7 +124,7 @@ namespace winFromDoem
             // The first brand with this exact name wins. With no brand selected nothing matches
             // and the model list stays empty.
             string text = this.listBrand.Text;
-            List<string> deviceMoldList = (List<string>)null;
+            List<string> deviceMoldList = null;
             foreach (SelDeviceList selDev in this.listSelDev)
             {
                 if (selDev.Brand == text)
@@ -136,7 +136,7 @@ namespace winFromDoem
             if (deviceMoldList == null)
                 return;
             foreach (string str in deviceMoldList)
-                this.listContent.Items.Add((object)str);
+                this.listContent.Items.Add(str);
         }
 
         private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
