@@ -21,7 +21,6 @@ namespace winFromDoem
 
         private void FrmAddOPtion_Load(object sender, EventArgs e)
         {
-            SelOption _selOption = Xml.LoadCoinfig<SelOption>("SelOption.xml");
             BindingSource bindingSource = new BindingSource();
             // The values 0 to 7 must stay in step with the switch cases in ShowData and Save.
             // Those methods read cmbType.SelectedIndex rather than the bound value, so the display
