@@ -122,11 +122,11 @@ namespace winFromDoem
                 return;
             // The first brand with this exact name wins. With no brand selected nothing matches
             // and the model list stays empty.
-            string text = this.listBrand.Text;
+            string brand = this.listBrand.Text;
             List<string> deviceMoldList = null;
             foreach (SelDeviceList selDev in this.listSelDev)
             {
-                if (selDev.Brand == text)
+                if (selDev.Brand == brand)
                 {
                     deviceMoldList = selDev.DeviceMoldList;
                     break;
@@ -134,8 +134,8 @@ namespace winFromDoem
             }
             if (deviceMoldList == null)
                 return;
-            foreach (string str in deviceMoldList)
-                this.listContent.Items.Add(str);
+            foreach (string model in deviceMoldList)
+                this.listContent.Items.Add(model);
         }
 
         private void cmbType_SelectedIndexChanged(object sender, EventArgs e)
@@ -211,15 +211,15 @@ namespace winFromDoem
 
         private void btnAddContent_Click(object sender, EventArgs e)
         {
-            string text = this.txtContent.Text;
-            string str = this.listBrand.Text;
+            string model = this.txtContent.Text;
+            string brand = this.listBrand.Text;
             // Only the first brand matching the selected name gets the model. If none matches,
             // Save still runs.
             foreach (SelDeviceList selDev in this.listSelDev)
             {
-                if (selDev.Brand == str)
+                if (selDev.Brand == brand)
                 {
-                    selDev.DeviceMoldList.Add(text);
+                    selDev.DeviceMoldList.Add(model);
                     break;
                 }
             }
